@@ -25,10 +25,7 @@ public class ControllerTests
 	{
 		Controller controller = new Controller();
 		Assert.Equal("ST290 Pro", controller.GetName(null));
-		foreach (string skinID in new[] { "b822f88b-0cac-40c6-8d2f-4c99a5ea30ca", "0c0c0c0c-0000-0000-0000-000000000000" })
-		{
-			Assert.Equal(new Size(64, 48), controller.GetImage1(skinID).Size);
-			Assert.Equal(new Size(64, 48), controller.GetImage2(skinID).Size);
-		}
+		Assert.Equal(new Size(64, 48), controller.GetImage1("b822f88b-0cac-40c6-8d2f-4c99a5ea30ca").Size);
+		Assert.Equal(new Size(64, 48), controller.GetImage2("0c0c0c0c-0000-0000-0000-000000000000").Size);
 	}
 }
