@@ -26,8 +26,6 @@ namespace ST290Pro
 		public ReadOnlyCollection<IProfileView> Views(String skinID)
 		{
 			List<IProfileView> usable_views = new List<IProfileView>();
-			// The wrapper reads through to usable_views, so views added below appear in result.
-			ReadOnlyCollection<IProfileView> result = new ReadOnlyCollection<IProfileView>(usable_views);
 			String controllerNamespace;
 
 			if (skinID == String.Empty || skinID == null)
@@ -68,7 +66,7 @@ namespace ST290Pro
 				usable_views.Add(view);
 			}
 			
-			return result;
+			return new ReadOnlyCollection<IProfileView>(usable_views);
 		}
 
 		#endregion IProfileDevice Members
